@@ -14,10 +14,10 @@ namespace X509Parser
             Console.WriteLine("Пожалуйста, укажите путь к файлу. Пример: С:\\server.crt");
             // The path is used exactly as typed. An empty path or a missing file makes
             // ReadAllBytes throw before anything is printed.
-            string Params = Console.ReadLine();
+            string FilePath = Console.ReadLine();
 
             // Объявляем переменную типа сертификат.
-            var Certificate = new X509Certificate(System.IO.File.ReadAllBytes(Params));
+            var Certificate = new X509Certificate(System.IO.File.ReadAllBytes(FilePath));
 
             // Выводим данные сертификата.
             Console.WriteLine("Вывод информации.");
